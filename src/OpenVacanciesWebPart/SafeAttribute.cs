@@ -1,0 +1,9 @@
+namespace DORDATIA.OpenVacancyWebPart.OpenVacanciesWebPart
+{
+    /// <summary>
+    /// Marker attribute with no members.
+    /// </summary>
+    class SafeAttribute : System.Attribute
+    {
+    }
+}
