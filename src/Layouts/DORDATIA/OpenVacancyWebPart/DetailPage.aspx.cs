@@ -13,7 +13,6 @@ using System.Web.UI.WebControls.WebParts;
 using DORDATIA.OpenVacancyWebPart.Presenter;
 using Microsoft.SharePoint.Utilities;
 using Microsoft.SharePoint.WebControls;
-using Microsoft.SharePoint.WebPartPages;
 using System.Drawing;
 using Microsoft.SharePoint;
 using DORDATIA.OpenVacancyWebPart.View;

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using DORDATIA.OpenVacancyWebPart.Presenter;
 using Microsoft.SharePoint.Utilities;
 using Microsoft.SharePoint.WebControls;
-using Microsoft.SharePoint.WebPartPages;
 using DORDATIA.OpenVacancyWebPart.ControlTemplates.DORDATIA.OpenVacancyWebPart;
 
 namespace DORDATIA.OpenVacancyWebPart.Layouts.DORDATIA.OpenVacancyWebPart
