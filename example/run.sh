@@ -9,10 +9,11 @@ site=$root/example/site
 run=$site/.run
 
 dotnet build "$root/src/DORDATIA.OpenVacancyWebPart.csproj" -o "$site/bin"
-mkdir -p "$site/_layouts/DORDATIA.OpenVacancyWebPart" "$site/_CONTROLTEMPLATES/DORDATIA.OpenVacancyWebPart" "$site/App_Data" "$run"
+mkdir -p "$site/_layouts/DORDATIA.OpenVacancyWebPart" "$site/_CONTROLTEMPLATES/DORDATIA.OpenVacancyWebPart/OpenVacanciesWebPart" "$site/App_Data" "$run"
 cp "$root"/src/Layouts/DORDATIA/OpenVacancyWebPart/*.aspx "$site/_layouts/DORDATIA.OpenVacancyWebPart/"
 cp "$root/src/ControlTemplates/DORDATIA/OpenVacancyWebPart/InsertUpdateControl.ascx" "$site/_CONTROLTEMPLATES/DORDATIA.OpenVacancyWebPart/"
-cp "$root/example/web.config" "$root/example/Global.asax" "$site/"
+cp "$root/src/OpenVacanciesWebPart/OpenVacanciesWebPartUserControl.ascx" "$site/_CONTROLTEMPLATES/DORDATIA.OpenVacancyWebPart/OpenVacanciesWebPart/"
+cp "$root/example/web.config" "$root/example/Global.asax" "$root/example/Default.aspx" "$site/"
 [ -f "$site/App_Data/Jobs.xml" ] || cp "$root/example/App_Data/Jobs.xml" "$site/App_Data/"
 
 cat > "$run/nginx.conf" <<CONF
