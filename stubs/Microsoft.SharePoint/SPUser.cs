@@ -45,7 +45,6 @@ namespace Microsoft.SharePoint
 
     public enum SPRoleType
     {
-        None,
         Reader,
         Contributor,
         Administrator
