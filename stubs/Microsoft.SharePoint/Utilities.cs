@@ -1,5 +1,4 @@
 // Stand-in for SharePoint's utilities: URLs and HTML encoding for the current site.
-using System;
 using System.Web;
 
 namespace Microsoft.SharePoint.Utilities
@@ -15,7 +14,7 @@ namespace Microsoft.SharePoint.Utilities
             {
                 return url;
             }
-            return VirtualPathUtility.AppendTrailingSlash(new Uri(SPContext.Current.Web.Url).AbsolutePath) + url.Substring(SiteCollectionPrefix.Length);
+            return VirtualPathUtility.AppendTrailingSlash(HttpRuntime.AppDomainAppVirtualPath) + url.Substring(SiteCollectionPrefix.Length);
         }
     }
 
