@@ -60,7 +60,7 @@ namespace DORDATIA.OpenVacancyWebPart.Layouts.DORDATIA.OpenVacancyWebPart
                 lblHrContact.Text = SPHttpUtility.HtmlEncode(value.HRContact);             
                 lblQulification.Text = SPHttpUtility.HtmlEncode(value.Qualification);
                 lblSalary.Text = SPHttpUtility.HtmlEncode(value.Salary);
-                lblDetails.Text = value.JobDetails;
+                lblDetails.Text = SPHttpUtility.HtmlEncode(value.JobDetails);
                 lblReferralBonus.Text = value.ReferralBonus.ToString();
                 lblStatus.Text = SPHttpUtility.HtmlEncode(value.Status.ToString());
                 if (lblStatus.Text == "Open")
