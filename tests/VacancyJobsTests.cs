@@ -2,8 +2,12 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Principal;
 using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using DORDATIA.OpenVacancyWebPart.Layouts.DORDATIA.OpenVacancyWebPart;
 using DORDATIA.OpenVacancyWebPart.Model;
 using DORDATIA.OpenVacancyWebPart.Presenter;
 using DORDATIA.OpenVacancyWebPart.View;
@@ -142,6 +146,22 @@ namespace DORDATIA.OpenVacancyWebPart.Tests
         }
 
         [Fact]
+        public void DetailPageShowsJobDetailsAsText()
+        {
+            int id = Insert("Tester", VacancyConstants.FullTimeType, VacancyConstants.Open);
+            var page = new DetailPage();
+            FieldInfo[] fields = typeof(DetailPage).GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (FieldInfo field in fields.Where(f => typeof(Control).IsAssignableFrom(f.FieldType)))
+            {
+                field.SetValue(page, Activator.CreateInstance(field.FieldType));
+            }
+
+            new RetrieveVacancyPresenter(page, url, VacancyConstants.VacancyListJobName).GetDetailVacancy(id);
+
+            Assert.Equal("&lt;b&gt;Details&lt;/b&gt;", ((Label)fields.Single(f => f.Name == "lblDetails").GetValue(page)).Text);
+        }
+
+        [Fact]
         public void DetailOfUnknownVacancyThrows()
         {
             var error = Assert.Throws<Exception>(() => Detail(99));
@@ -178,6 +198,18 @@ namespace DORDATIA.OpenVacancyWebPart.Tests
             Vacancy stored = Detail(id);
             Assert.Equal(new object[] { "Senior tester", 500, "xunit", vacancy.CreatedDay },
                 new object[] { stored.JobTitle, stored.ReferralBonus, stored.KeySkills, stored.CreatedDay });
+        }
+
+        [Fact]
+        public void VacancyIsCopiedIntoTheGivenListItem()
+        {
+            int id = Insert("Tester", VacancyConstants.FullTimeType, VacancyConstants.Open);
+            Vacancy vacancy = Detail(id);
+            vacancy.JobTitle = "Senior tester";
+            SPListItem item = new RetrieveVacancyRepository().GetVacanciesById(url, VacancyConstants.VacancyListJobName, id);
+
+            Assert.Same(item, VacancyUltility.ConvertVacancyToSPListItem(vacancy, item));
+            Assert.Equal("Senior tester", item[VacancyConstants.JobTitle]);
         }
 
         [Theory]

@@ -49,12 +49,11 @@ namespace DORDATIA.OpenVacancyWebPart.Model
             return vacancy;
         }
         /// <summary>
-        /// Copies Vacancy fields into list item columns. The optional columns are written only when
-        /// the item already holds a value for them.
+        /// Copies Vacancy fields into the columns of the given list item. The optional columns are
+        /// written only when the item already holds a value for them.
         /// </summary>
-        public static SPListItem ConvertVacancyToSPListItem(Vacancy vacancy)
+        public static SPListItem ConvertVacancyToSPListItem(Vacancy vacancy, SPListItem itemUpdate)
         {
-            SPListItem itemUpdate = null;
             //"ID"
             itemUpdate["ID"] = vacancy.ID.ToString();
             //"JobTitle"
