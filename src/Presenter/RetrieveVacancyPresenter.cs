@@ -28,8 +28,8 @@ namespace DORDATIA.OpenVacancyWebPart.Presenter
         public void SearchVacancy(string jobtitle, string vacancyType,string status)
         {
             // Any filter value other than "All" adds an equality clause on that choice field. When
-            // both are set, the two clauses are joined in one And. When both are "All", the Where
-            // element is left empty.
+            // both are set, the two clauses are joined in one And. When both are "All", no Where
+            // element is sent, as an empty one makes the query fail.
             string queryvactype = "<Where>";
             if (vacancyType != "All")
             {
@@ -52,7 +52,7 @@ namespace DORDATIA.OpenVacancyWebPart.Presenter
                     queryvactype += "<Eq><FieldRef Name='Status' /><Value Type='Choice'>" + SecurityElement.Escape(status) + "</Value></Eq>";
                 }
             }
-            queryvactype += "</Where>";
+            queryvactype = queryvactype == "<Where>" ? "" : queryvactype + "</Where>";
             // Newest postings first. The Created field is ordered descending.
             queryvactype += "<OrderBy><FieldRef Name='Created' Ascending='False' /></OrderBy>";
 
@@ -64,9 +64,9 @@ namespace DORDATIA.OpenVacancyWebPart.Presenter
                 // Doubling single quotes keeps the DataTable.Select expression valid. For example,
                 // "O'Neil" becomes 'O''Neil'.
                 string tmpselect = "JobTitle Like '%" + jobtitle.Replace("'", "''") + "%'";
-                // CopyToDataTable throws on an empty row set, so when nothing matches the view
-                // receives null instead.
-                var select = spitems.GetDataTable().Select(tmpselect).Count() != 0 ? spitems.GetDataTable().Select(tmpselect).CopyToDataTable() : null;
+                // GetDataTable gives null when no item is left, and CopyToDataTable throws on an
+                // empty row set, so when nothing matches the view receives null instead.
+                var select = spitems.Count != 0 && spitems.GetDataTable().Select(tmpselect).Count() != 0 ? spitems.GetDataTable().Select(tmpselect).CopyToDataTable() : null;
                 _view.Vacancies = select;
             }
             else
