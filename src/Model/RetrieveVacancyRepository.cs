@@ -14,14 +14,11 @@ namespace DORDATIA.OpenVacancyWebPart.Model
         {
             try
             {
-                // The SPSite and SPWeb are disposed when the using block ends, yet the returned
-                // SPList still belongs to that web.
-                using (SPSite site = new SPSite(url))
-                using (SPWeb web = site.OpenWeb())
-                {
-                    var list = web.Lists[listName];
-                    return list;
-                }
+                // The SPSite and SPWeb stay open, as the returned SPList belongs to that web.
+                SPSite site = new SPSite(url);
+                SPWeb web = site.OpenWeb();
+                var list = web.Lists[listName];
+                return list;
             }
             catch
             {
