@@ -100,7 +100,7 @@ namespace DORDATIA.OpenVacancyWebPart.ControlTemplates.DORDATIA.OpenVacancyWebPa
         #region Page_Load
         protected void Page_Load(object sender, EventArgs e)
         {
-            txtaJobDetail.MaxLength = 10;
+            txtaJobDetail.MaxLength = 4000;
             rootWeb = SPContext.Current.Web.Url;
             string action = Request.QueryString["action"];
         
