@@ -40,6 +40,10 @@ namespace DORDATIA.OpenVacancyWebPart.Model
             {
                 status = false;
             }
+            finally
+            {
+                web.Dispose();
+            }
 
             return status;
         }
