@@ -62,9 +62,9 @@ namespace DORDATIA.OpenVacancyWebPart.OpenVacanciesWebPart
             
             foreach (SPGridViewRow row in JobGridView.Rows)
             {
-                SPLinkButton linkCompany = (SPLinkButton)row.FindControl("linkJob");
-                linkCompany.ForeColor = System.Drawing.Color.FromName(WebPart.HighlightFontColor.ToString());
-                linkCompany.Font.Size = WebPart.FontSize;
+                SPLinkButton linkJob = (SPLinkButton)row.FindControl("linkJob");
+                linkJob.ForeColor = System.Drawing.Color.FromName(WebPart.HighlightFontColor.ToString());
+                linkJob.Font.Size = WebPart.FontSize;
 
                 HtmlGenericControl divPostedDay = row.FindControl("divpostedDay") as HtmlGenericControl;
                 divPostedDay.Visible = WebPart.VisiblePostedDay;
