@@ -12,10 +12,10 @@ namespace DORDATIA.OpenVacancyWebPart.Presenter
         string _listName = "Jobs";
 
         #region Constructor
-        public InsertVacancyPresenter(IInsertVacancyView view, string _rootWeb)
+        public InsertVacancyPresenter(IInsertVacancyView view, string rootWeb)
         {
             _view = view;
-            _urlRootWeb = _rootWeb;
+            _urlRootWeb = rootWeb;
         }
         #endregion
 
