@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using DORDATIA.OpenVacancyWebPart.Presenter;
 using Microsoft.SharePoint.Utilities;
-using Microsoft.SharePoint.WebControls;
 using DORDATIA.OpenVacancyWebPart.ControlTemplates.DORDATIA.OpenVacancyWebPart;
 
 namespace DORDATIA.OpenVacancyWebPart.Layouts.DORDATIA.OpenVacancyWebPart
