@@ -59,7 +59,7 @@ namespace DORDATIA.OpenVacancyWebPart.Layouts.DORDATIA.OpenVacancyWebPart
                 lblSalary.Text = SPHttpUtility.HtmlEncode(value.Salary);
                 lblDetails.Text = SPHttpUtility.HtmlEncode(value.JobDetails);
                 lblReferralBonus.Text = value.ReferralBonus.ToString();
-                lblStatus.Text = SPHttpUtility.HtmlEncode(value.Status.ToString());
+                lblStatus.Text = SPHttpUtility.HtmlEncode(value.Status);
                 if (lblStatus.Text == "Open")
                     lblStatus.ForeColor = Color.Green;
                 else lblStatus.ForeColor = Color.Red;
